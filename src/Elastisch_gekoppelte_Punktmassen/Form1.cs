@@ -301,6 +301,7 @@ namespace Elastisch_gekoppelte_Punktmassen
                 }
             }
             else {
+                p[gewaehlt].m = trkMasse.Value;
                 if ((gx > 15 || gy > 10) & !strpExtrem.Checked) {
                     p[gewaehlt].radius = 3 + 35.0 / gx + 35.0 / gy + trkMasse.Value/9;
 
@@ -313,7 +314,6 @@ namespace Elastisch_gekoppelte_Punktmassen
                     p[gewaehlt].radius = 3;
                 }
                 else {
-                    p[gewaehlt].m = trkMasse.Value;
                     p[gewaehlt].radius = 3 + 35.0 / gx + 35.0 / gy + trkMasse.Value/9;
                 }
             }
@@ -906,7 +906,7 @@ namespace Elastisch_gekoppelte_Punktmassen
             if (strpAufnahme.Checked) {
                 // One file per tick count. Several paints within the same tick, as while dragging,
                 // overwrite the same file. Example 2x2 after 40 ticks: 2x2_40.png.
-                string pfad = file + @"\" + Convert.ToString(gx) + "x" + Convert.ToString(gy) + "_" + Convert.ToString(k) + ".png";
+                string pfad = Path.Combine(file, Convert.ToString(gx) + "x" + Convert.ToString(gy) + "_" + Convert.ToString(k) + ".png");
                 bmp.Save(pfad, System.Drawing.Imaging.ImageFormat.Png);
             }
         }
