@@ -903,7 +903,9 @@ namespace Elastisch_gekoppelte_Punktmassen
                 zeichnen(z);
             }
 
-            if (strpAufnahme.Checked) {
+            // The entry is checked on the click, before a folder is chosen, and the picture is
+            // repainted while the dialogs are open.
+            if (strpAufnahme.Checked && file != null) {
                 // One file per tick count. Several paints within the same tick, as while dragging,
                 // overwrite the same file. Example 2x2 after 40 ticks: 2x2_40.png.
                 string pfad = Path.Combine(file, Convert.ToString(gx) + "x" + Convert.ToString(gy) + "_" + Convert.ToString(k) + ".png");

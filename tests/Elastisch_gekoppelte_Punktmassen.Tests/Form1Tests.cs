@@ -332,6 +332,8 @@ namespace Elastisch_gekoppelte_Punktmassen.Tests
                 using (var f = Grid2x2())
                 {
                     Get<ToolStripMenuItem>(f, "strpAufnahme").Checked = true;
+                    // Painted while the dialogs are open, before a folder is chosen.
+                    Call(f, "DrawBitmap");
                     Set(f, "file", ordner);
                     Call(f, "DrawBitmap");
                 }
