@@ -154,14 +154,14 @@ namespace Elastisch_gekoppelte_Punktmassen.Tests
             }
         }
 
-        /// <summary>Largest distance of mass 5 from x0 over the given ticks.</summary>
-        static double Ausschlag(Form1 f, double x0, int ticks)
+        /// <summary>Largest distance of mass 5 from start along the axis over the given ticks.</summary>
+        static double Ausschlag(Form1 f, int achse, double start, int ticks)
         {
             double max = 0;
             for (int i = 0; i < ticks; i++)
             {
                 Ticks(f, 1);
-                max = Math.Max(max, Math.Abs(P(f)[5].r[0] - x0));
+                max = Math.Max(max, Math.Abs(P(f)[5].r[achse] - start));
             }
             return max;
         }
@@ -182,7 +182,7 @@ namespace Elastisch_gekoppelte_Punktmassen.Tests
                     P(f)[5].r[0] += 40;
                     Click(f, "btnStart_Click");
                     Ticks(f, 30);
-                    swing[d] = Ausschlag(f, x0, 20);
+                    swing[d] = Ausschlag(f, 0, x0, 20);
                 }
             Assert.True(swing[1] < swing[0] / 2, $"damped {swing[1]}, undamped {swing[0]}");
         }
@@ -202,11 +202,7 @@ namespace Elastisch_gekoppelte_Punktmassen.Tests
                     Get<RadioButton>(f, "radioGravi").Checked = true;
                     double y0 = P(f)[5].r[1];
                     Click(f, "btnStart_Click");
-                    for (int i = 0; i < 40; i++)
-                    {
-                        Ticks(f, 1);
-                        sag[s] = Math.Max(sag[s], P(f)[5].r[1] - y0);
-                    }
+                    sag[s] = Ausschlag(f, 1, y0, 40);
                 }
             Assert.True(sag[1] < sag[0] / 2, $"stiff {sag[1]}, default {sag[0]}");
         }
