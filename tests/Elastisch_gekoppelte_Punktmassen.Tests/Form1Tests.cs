@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using Elastisch_gekoppelte_Punktmassen;
 using Xunit;
 
 // Windows Forms under Mono is not safe across threads.
@@ -139,8 +138,8 @@ namespace Elastisch_gekoppelte_Punktmassen.Tests
                 Ticks(f, 5);
                 for (int i = 0; i < masses.Length; i++)
                 {
-                    Assert.Equal(start[i][0], masses[i].r[0], 6);
-                    Assert.Equal(start[i][1], masses[i].r[1], 6);
+                    Assert.Equal(start[i][0], masses[i].r[0], 1e-6);
+                    Assert.Equal(start[i][1], masses[i].r[1], 1e-6);
                 }
 
                 Get<RadioButton>(f, "radioGravi").Checked = true;
