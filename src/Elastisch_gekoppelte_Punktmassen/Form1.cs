@@ -484,6 +484,8 @@ namespace Elastisch_gekoppelte_Punktmassen
                 groupVerfahren.Enabled = true;
                 groupDaempfung.Enabled = true;
                 groupGravi.Enabled = true;
+                groupFeder.Enabled = true;
+                strpSpeichern.Enabled = true;
                 btnStart.Enabled = true;
                 groupMasse.Enabled = true;
                 btn1x1.Enabled = false;
@@ -491,6 +493,7 @@ namespace Elastisch_gekoppelte_Punktmassen
                 btnExpert.Enabled = false;
                 // Selecting an x entry fires cmbMassen_SelectedIndexChanged, which defaults y and
                 // highlights a mass.
+                gewaehlt = 0;
                 cmbMassenX.SelectedIndex = 0;
                 cmbMassenX.Enabled = true;
                 cmbMassenY.Enabled = true;
