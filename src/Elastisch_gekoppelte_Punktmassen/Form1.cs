@@ -764,6 +764,9 @@ namespace Elastisch_gekoppelte_Punktmassen
             k3[1] = p1.Fges[1] / p1.m;
 
             //finale Berechnung des Integrationsverfahrens
+            // A fresh array, so the velocity below does not overwrite xvel1 before the position
+            // reads it.
+            p1.v = new double[2];
             p1.v[0] = velIn[0] + b * (k0[0] + k3[0] + 2.0 * (k1[0] + k2[0]));
             p1.v[1] = velIn[1] + b * (k0[1] + k3[1] + 2.0 * (k1[1] + k2[1]));
 
@@ -803,6 +806,9 @@ namespace Elastisch_gekoppelte_Punktmassen
             k1[0] = p1.Fges[0] / p1.m;
             k1[1] = p1.Fges[1] / p1.m;
 
+            // A fresh array, so the velocity below does not overwrite vOut before the position reads
+            // it.
+            p[zaehl_].v = new double[2];
             p[zaehl_].v[0] = vIn[0] + delta_t / 2 * (k0[0] + k1[0]);
             p[zaehl_].v[1] = vIn[1] + delta_t / 2 * (k0[1] + k1[1]);
 

@@ -66,6 +66,14 @@ namespace Elastisch_gekoppelte_Punktmassen.Tests
             return f;
         }
 
+        static Form1 Grid1x1(string verfahren)
+        {
+            var f = new Form1();
+            Get<RadioButton>(f, verfahren).Checked = true;
+            Click(f, "btn1x1_Click");
+            return f;
+        }
+
         static Color Farbe(Pointmass pm)
         {
             return ((SolidBrush)pm.brush).Color;
@@ -150,6 +158,41 @@ namespace Elastisch_gekoppelte_Punktmassen.Tests
                 Click(f, "btnStart_Click");
                 Assert.False(Get<Timer>(f, "tmr_dt").Enabled);
                 Assert.True(Get<GroupBox>(f, "groupVerfahren").Enabled);
+            }
+        }
+
+        /// <summary>x of the mass of a stiff 1x1 grid, pulled aside, after one tick made of the given steps.</summary>
+        static double NachEinemTick(string verfahren, int schritte)
+        {
+            using (var f = Grid1x1(verfahren))
+            {
+                Get<TrackBar>(f, "trkFeder").Value = 100;
+                Click(f, "trkFeder_Scroll");
+                P(f)[4].r[0] += 30;
+                Set(f, "delta_t", Get<double>(f, "delta_t") / schritte);
+                Click(f, "btnStart_Click");
+                Ticks(f, schritte);
+                return P(f)[4].r[0];
+            }
+        }
+
+        [Fact]
+        public void Run_RK4_FollowsAFineVelocityVerletRun()
+        {
+            Assert.Equal(NachEinemTick("radioVV", 200), NachEinemTick("radioRK4", 1), 0.02);
+        }
+
+        [Fact]
+        public void Run_Heun_MassPushedThroughItsRestMovesByVelocityTimesStep()
+        {
+            using (var f = Grid1x1("radioHeun"))
+            {
+                var p = P(f);
+                double x = p[4].r[0];
+                p[4].v[0] = 100;
+                Click(f, "btnStart_Click");
+                Ticks(f, 1);
+                Assert.Equal(x + 100 * Get<double>(f, "delta_t"), p[4].r[0], 9);
             }
         }
 
