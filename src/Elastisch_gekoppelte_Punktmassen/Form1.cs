@@ -901,7 +901,12 @@ namespace Elastisch_gekoppelte_Punktmassen
 
         #region Drawing
         private void DrawBitmap() {
-            // A new bitmap on every paint, sized to the picture box.
+            // A new bitmap on every paint, sized to the picture box. The previous one is released
+            // first.
+            if (bmp != null) {
+                z.Dispose();
+                bmp.Dispose();
+            }
             bmp = new Bitmap(pic.ClientSize.Width, pic.ClientSize.Height);
             z = Graphics.FromImage(bmp);
             z.Clear(Color.White);

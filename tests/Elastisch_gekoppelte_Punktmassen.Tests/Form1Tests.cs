@@ -94,15 +94,20 @@ namespace Elastisch_gekoppelte_Punktmassen.Tests
                 Assert.Equal(new[] { 5, 6, 9, 10 }, Enumerable.Range(0, 16).Where(i => !p[i].wand));
                 foreach (var w in p.Where(pm => pm.wand))
                     Assert.True(w.r[0] == 0 || w.r[1] == 0 || Math.Abs(w.r[0] - pic.Width) < 1e-9 || Math.Abs(w.r[1] - pic.Height) < 1e-9);
+
+                // Each paint releases the frame of the one before.
+                Call(f, "DrawBitmap");
+                var bild = Get<Bitmap>(f, "bmp");
+                Call(f, "DrawBitmap");
+                Assert.Throws<ArgumentException>(() => bild.Width);
             }
         }
 
         [Fact]
         public void Preset1x1_OneMassInTheCentre()
         {
-            using (var f = new Form1())
+            using (var f = Grid1x1("radioEuler"))
             {
-                Click(f, "btn1x1_Click");
 
                 var p = P(f);
                 Assert.Equal(9, p.Length);
