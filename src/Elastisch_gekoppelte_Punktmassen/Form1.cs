@@ -456,9 +456,17 @@ namespace Elastisch_gekoppelte_Punktmassen
                 settings.DtdProcessing = DtdProcessing.Prohibit;
                 settings.XmlResolver = null;
                 XmlReader xr = XmlReader.Create(sr, settings);
-                p = (Pointmass[])serializer.Deserialize(xr);
-                xr.Close();
-                sr.Close();
+                try {
+                    p = (Pointmass[])serializer.Deserialize(xr);
+                }
+                catch (InvalidOperationException) {
+                    MessageBox.Show("The file could not be read as a data file.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                finally {
+                    xr.Close();
+                    sr.Close();
+                }
                 // Every mass stores the grid size, so the first entry is enough to restore gx and
                 // gy.
                 gx = p[0].gx_;
