@@ -1074,8 +1074,8 @@ namespace Elastisch_gekoppelte_Punktmassen
                     n1 = -Math.Cos(h) * entsprechenderRadius2;
                     sx1 = -Math.Sin(h) * l;
                     sy1 = -Math.Cos(h) * l;
-                    sx2 = -Math.Sin(h) * l;
-                    sy2 = -Math.Cos(h) * l;
+                    sx2 = -Math.Sin(h) * m;
+                    sy2 = -Math.Cos(h) * m;
                 }
                 else
                 {
@@ -1204,7 +1204,7 @@ namespace Elastisch_gekoppelte_Punktmassen
             if (distance > (p1.radius + p2.radius) || p1.wand || p2.wand)
             {
                 //kleiner Abstand
-                if ((Math.Sqrt(sx1 * sx1 + sy1 * sy1) + Math.Sqrt(sx1 * sx1 + sy1 * sy1)) > Math.Sqrt(i * i + j * j) - p1.radius - p2.radius) {
+                if ((Math.Sqrt(sx1 * sx1 + sy1 * sy1) + Math.Sqrt(sx2 * sx2 + sy2 * sy2)) > Math.Sqrt(i * i + j * j) - p1.radius - p2.radius) {
                     // Too short for a coil after the leads, so a straight line is drawn.
                     g.DrawLine(blackPen, po1, po3);
                 }
