@@ -1276,12 +1276,12 @@ namespace Elastisch_gekoppelte_Punktmassen
                         btnGenerieren.Enabled = true;
                     }
                 }
-                catch (FormatException) {
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException) {
                     ((TextBox)sender).Clear();
                     MessageBox.Show("Please enter integer values.");
                 }
 
-                if (txtAnzahl_x.Text == "0" || txtAnzahl_y.Text == "0") {
+                if ((txtAnzahl_x.Text != "" && Convert.ToInt32(txtAnzahl_x.Text) < 1) || (txtAnzahl_y.Text != "" && Convert.ToInt32(txtAnzahl_y.Text) < 1)) {
                     MessageBox.Show("Please enter values between 1-25 (x direction) and 1-20 (y direction).");
                     ((TextBox)sender).Clear();
                 }
