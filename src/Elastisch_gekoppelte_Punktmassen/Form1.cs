@@ -537,6 +537,8 @@ namespace Elastisch_gekoppelte_Punktmassen
             if (strpAufnahme.Checked) {
                 if (tmr_dt.Enabled) {
                     tmr_dt.Enabled = false;
+                    lastTimerState = false;
+                    groupVerfahren.Enabled = true;
                     btnStart.Text = "Start";
                 }
 
