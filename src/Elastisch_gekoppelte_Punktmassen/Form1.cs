@@ -431,9 +431,14 @@ namespace Elastisch_gekoppelte_Punktmassen
             DialogResult result = sfd.ShowDialog();
             if (result == DialogResult.OK) {
                 XmlSerializer serializer = new XmlSerializer(typeof(Pointmass[]));
-                FileStream fs = new FileStream(sfd.FileName, FileMode.Create);
-                serializer.Serialize(fs, p);
-                fs.Close();
+                try {
+                    FileStream fs = new FileStream(sfd.FileName, FileMode.Create);
+                    serializer.Serialize(fs, p);
+                    fs.Close();
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException) {
+                    MessageBox.Show("The file could not be saved.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 tmr_dt.Enabled = lastTimerState;
             }
             else
