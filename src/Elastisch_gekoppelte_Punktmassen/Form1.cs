@@ -1221,6 +1221,7 @@ namespace Elastisch_gekoppelte_Punktmassen
                     g.DrawLines(blackPen, pts);
                 }
             }     
+            blackPen.Dispose();
         }
         #endregion       
 
