@@ -108,7 +108,6 @@ namespace Elastisch_gekoppelte_Punktmassen.Tests
         {
             using (var f = Grid1x1("radioEuler"))
             {
-
                 var p = P(f);
                 Assert.Equal(9, p.Length);
                 Assert.Equal(new[] { 4 }, Enumerable.Range(0, 9).Where(i => !p[i].wand));
